@@ -28,9 +28,9 @@ namespace Money_Maker_Internal.WebUI
         private void BasePage_Error(object sender, EventArgs e)
 		{
 			Exception ex = this.Server.GetLastError();
-            // Messages with "connection" after their first character are written to a file
-            // instead, because the database itself may be unreachable then.
-            if (ex.Message.IndexOf("connection") <= 0)
+            // Messages that mention "connection" are written to a file instead,
+            // because the database itself may be unreachable then.
+            if (ex.Message.IndexOf("connection") < 0)
             {
                 AppException aex = new AppException();
                 aex.Message = ex.Message;
@@ -99,9 +99,8 @@ namespace Money_Maker_Internal.WebUI
 
 		protected string CutStr(string strIn, int length)
 		{
-			if(strIn == null || strIn.Length < length)
+			if(strIn == null || strIn.Length <= length)
 				return strIn;
-			// A string exactly length long is still cut: CutStr("abc", 3) returns "abc...".
 			return strIn.Substring(0, length) + "...";
 		}
 		protected string CutStrWithoutSP(string strIn, int length)

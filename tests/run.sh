@@ -27,7 +27,7 @@ rows() { psql -Atc "SELECT count(*) FROM AppException WHERE $1"; }
 	&& [ "$(rows "Message = 'boom' AND OcurrTime > localtimestamp - interval '1 minute' AND StrackTrace LIKE '%Page_Load%' AND URL = '/tests/Throw.aspx?throw=boom'")" = 1 ]
 check "an error is recorded and sent to the 500 page"
 
-for m in "no connection"; do
+for m in "no connection" "connection lost"; do
 	curl -s -o /dev/null -G $T --data-urlencode "throw=$m"
 	grep -Pzq "$m\r\n\s+at \S+Page_Load" tests/exceptions.xxp && [ "$(rows "Message = '$m'")" = 0 ]
 	check "'$m' is written to exceptions.xxp"
@@ -44,7 +44,7 @@ E
 )" ] && [[ $(curl -s $T) != *'<script'* ]]
 check "AddLoadMessage"
 
-[ "$(curl -s "$T?s=abcdef" | tail -1)" = "<p>[abc...|abc]</p>" ] && [ "$(curl -s $T | tail -1)" = "<p>[|]</p>" ]
+[ "$(curl -s "$T?s=abcdef" | tail -1)" = "<p>[abc...|abc]</p>" ] && [ "$(curl -s "$T?s=abc" | tail -1)" = "<p>[abc|abc]</p>" ] && [ "$(curl -s $T | tail -1)" = "<p>[|]</p>" ]
 check "CutStr and CutStrWithoutSP"
 
 kill -- -$site
