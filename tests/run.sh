@@ -47,6 +47,20 @@ check "AddLoadMessage"
 [ "$(curl -s "$T?s=abcdef" | tail -1)" = "<p>[abc...|abc]</p>" ] && [ "$(curl -s "$T?s=abc" | tail -1)" = "<p>[abc|abc]</p>" ] && [ "$(curl -s $T | tail -1)" = "<p>[|]</p>" ]
 check "CutStr and CutStrWithoutSP"
 
+A=$H/qwsadmin2008 J=/tmp/money_maker_internal.cookies
+post() {
+	local page=$(curl -s $A/login.aspx)
+	curl -s -c $J $A/login.aspx -d "UserName=$1&Password=$2&Login=1" -w '%{redirect_url}' $(for v in __VIEWSTATE __EVENTVALIDATION; do
+		echo --data-urlencode $v=$(echo "$page" | sed -n "s/.*\"$v\" value=\"\([^\"]*\)\".*/\1/p"); done)
+}
+[ "$(curl -s $A/Default.aspx)" = '<script language="javascript">window.top.location="/qwsadmin2008/login.aspx";</script>' ]
+check "the admin home sends a visitor who is not logged in to the login page"
+[[ $(curl -s $A/login.aspx) == *'>管理员登录</h1>'* ]]; check "login page title"
+[[ $(post "" "") == *"alert('请输入用户名和密码\n\n')"* ]] && [[ $(post admin wrong) == *"alert('用户名或密码错误\n\n')"* ]]
+check "login alerts"
+[[ $(post admin admin) == *"http://$A/Default.aspx" ]] && grep -q .MONOAUTH $J && [[ $(curl -s -b $J $A/Default.aspx) == *'<h1>管理后台</h1>'* ]]
+check "login with the right pair"
+
 kill -- -$site
 echo "$p passed, $f failed"
 [ $f = 0 ]

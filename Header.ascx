@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<h1 id="Title" runat="server"></h1>
