@@ -15,7 +15,7 @@ rm -f tests/exceptions.xxp
 setsid ./start.sh > /tmp/money_maker_internal.log 2>&1 &
 site=$!
 disown
-H=127.0.0.1:8080 T=127.0.0.1:8080/tests/Throw.aspx
+H=127.0.0.1:8080 T=$H/tests/Throw.aspx
 for i in $(seq 120); do curl -sf -o /dev/null $H/ && break; sleep 1; done
 p=0 f=0
 check() { if [ $? = 0 ]; then p=$((p+1)); else f=$((f+1)); echo "FAIL: $1"; fi; }
